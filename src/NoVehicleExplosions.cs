@@ -35,7 +35,7 @@ namespace SydeVia
             {
                 if (SingletonMonoBehaviour<ConnectionManager>.Instance.IsServer)
                 {
-                    ___explodeHealth -= (float)damage;
+                    ___explodeHealth -= damage;
                     if (___explodeHealth <= 0f)
                     {
                         if (isOneShot || __instance.rand.RandomFloat < 0.2f)
